@@ -24,6 +24,13 @@ namespace AppCenter.Analytics.Metrics
             set => _endTime = value;
         }
 
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public AnalyticsTimedEvent(
+            string name)
+            : base(name)
+        {
+        }
+
         /// <summary>
         /// Overrides the base disposal, so disposing a timed event runs this method instead.
         /// </summary>
