@@ -11,7 +11,7 @@ namespace AppCenter.Analytics.Metrics
     /// </summary>
     public class AnalyticsEvent : IDisposable
     {
-        private string _name;
+        internal string _name;
 
         /// <summary>
         /// Write-only: callers can set the name but cannot read it back through this type.
@@ -22,7 +22,7 @@ namespace AppCenter.Analytics.Metrics
             set => _name = value;
         }
 
-        private IDictionary<string, string> _properties;
+        internal IDictionary<string, string> _properties;
 
         public IDictionary<string, string> Properties
         {
@@ -38,16 +38,20 @@ namespace AppCenter.Analytics.Metrics
             string name,
             IDictionary<string, string> properties = null)
         {
+            _name = name;
+            _properties = properties;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected virtual void Dispose(bool disposing)
         {
+            AnalyticsMetrics.TrackEvent(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void Dispose()
         {
+            Dispose(true);
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using Microsoft.AppCenter;
 using Microsoft.AppCenter.Analytics;
@@ -14,6 +15,7 @@ namespace AppCenter.Analytics.Metrics
         internal static void TrackEvent(
             AnalyticsEvent analyticsEvent)
         {
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent(analyticsEvent._name, analyticsEvent._properties);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -22,6 +24,7 @@ namespace AppCenter.Analytics.Metrics
             string propertyKey,
             string propertyValue)
         {
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent(name, new Dictionary<string, string> { { propertyKey, propertyValue } });
         }
 
         /// <summary>
@@ -31,6 +34,13 @@ namespace AppCenter.Analytics.Metrics
         public static void TrackTimedEvent(
             AnalyticsTimedEvent analyticsTimedEvent)
         {
+            var properties = new Dictionary<string, string>(analyticsTimedEvent._properties ?? new Dictionary<string, string>());
+            var duration = analyticsTimedEvent._endTime - analyticsTimedEvent._startTime;
+            if (duration.HasValue)
+            {
+                properties["Duration"] = duration.Value.ToString();
+            }
+            Microsoft.AppCenter.Analytics.Analytics.TrackEvent(analyticsTimedEvent._name, properties);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

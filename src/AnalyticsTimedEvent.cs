@@ -8,7 +8,7 @@ namespace AppCenter.Analytics.Metrics
         /// <summary>
         /// Nullable, so an event may have no start time, no end time, or neither.
         /// </summary>
-        private DateTime? _startTime;
+        internal DateTime? _startTime;
 
         public DateTime? StartTime
         {
@@ -16,7 +16,7 @@ namespace AppCenter.Analytics.Metrics
             set => _startTime = value;
         }
 
-        private DateTime? _endTime;
+        internal DateTime? _endTime;
 
         public DateTime? EndTime
         {
@@ -37,6 +37,7 @@ namespace AppCenter.Analytics.Metrics
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
+            AnalyticsMetrics.TrackTimedEvent(this);
         }
     }
 }
